@@ -180,10 +180,9 @@ namespace TELLEDOR
                     // item is the index that Read_Language_File expects.
                     HWND.Sprachauswahl_Box_Update(dato);
 
-                    // At startup, only ParamID 5 gets the V3 wording. Every other ID, not only 2,
-                    // gets V2. Read_Language_File splits differently: only ID 2 gets V2 there and
-                    // every other ID gets V3. Both places must be kept in mind when IDs are added.
-                    if (HWND.ParamID == 5)      // ID5 = TELLEDOR
+                    // Only ParamID 5 gets the V3 wording, every other ID gets V2 (the same rule
+                    // as Read_Language_File and Update_ParamID).
+                    if (HWND.get_ParamID() == 5)      // ID5 = TELLEDOR
                     {
                         // Both variants still hold the German defaults at this point, so this only
                         // chooses which default wording is shown before any language file is read.
@@ -314,8 +313,8 @@ namespace TELLEDOR
                 _LanguageSet.Zulufteinstellungen_Alle_Text_V2 = language["Zulufteinstellungen_Alle_V2"].InnerText;
 
                 // This must come after both variant sets above have been read, otherwise the
-                // visible texts would be copied from the previous language.
-                if (HWND.ParamID == 2)      // ID2 = WOHNUNGSLÜFTUNG MIVIREN
+                // visible texts would be copied from the previous language. Only ID 5 gets V3.
+                if (HWND.get_ParamID() != 5)
                 {
                     _LanguageSet.Zulufteinstellungen_Text = _LanguageSet.Zulufteinstellungen_Text_V2;
                     _LanguageSet.Zulufteinstellungen_Zuluft_Text = _LanguageSet.Zulufteinstellungen_Zuluft_Text_V2;

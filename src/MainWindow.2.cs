@@ -5,7 +5,6 @@ using System.Timers;
 using CMControls;
 using System.Xml.Serialization;
 using System.Windows.Resources;
-using CM_USB;
 using CM_AUX;
 namespace TELLEDOR
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Threading;
 using CMControls;
-using CM_USB.Device.KWL;
 using System.Security.Cryptography;
 
 namespace TELLEDOR

@@ -1,6 +1,3 @@
-using CommunicationLayer;
-using CommunicationManager;
-using CommunicationManager.Update;
 using Microsoft.Win32;
 using System;
 using System.IO.Ports;
@@ -39,47 +36,6 @@ namespace TELLEDOR
 
                 if (AnmeldungService == true)
                 {
-                    // Starts at 0 and keeps that value only when ParameterList has no entry named
-                    // "P050".
-                    int HeatexchangerType = 0;
-
-                    // The heat-exchanger type comes from the P050 entry in ParameterList, not from
-                    // ParameterListService.
-                    foreach (Parameter.Param param in parameter.ParameterList)
-                    {
-                        switch (param.Name)
-                        {
-                            case "P050":
-                                // Stored values 1 to 5 pass through unchanged, and any other value
-                                // falls back to 1. For example, a stored 0 or 7 gives type 1.
-                                if (param.Wert == 1)
-                                {
-                                    HeatexchangerType = 1;
-                                }
-                                else if (param.Wert == 2)
-                                {
-                                    HeatexchangerType = 2;
-                                }
-                                else if (param.Wert == 3)
-                                {
-                                    HeatexchangerType = 3;
-                                }
-                                else if (param.Wert == 4)
-                                {
-                                    HeatexchangerType = 4;
-                                }
-                                else if (param.Wert == 5)
-                                {
-                                    HeatexchangerType = 5;
-                                }
-                                else
-                                {
-                                    HeatexchangerType = 1;
-                                }
-                                break;
-                        }
-                    }
-
                     // Each name is matched at most once per entry. Names that have no case here
                     // keep their current value.
                     foreach (Parameter.Param param in parameter.ParameterListService)
@@ -153,8 +109,6 @@ namespace TELLEDOR
                                 break;
                             case "P050":
                                 // Values 1 to 5 match the five heat-exchanger buttons.
-                                // Dynamic_Visibility is called with the type read earlier from
-                                // ParameterList, not with the value just written here.
                                 if (P050_1_1_Service.IsChecked == true)
                                 {
                                     param.Wert = 1;
@@ -175,7 +129,8 @@ namespace TELLEDOR
                                 {
                                     param.Wert = 5;
                                 }
-                                Dynamic_Visibility(HeatexchangerType);
+                                // Dynamic_Visibility receives the value just written to P050.
+                                Dynamic_Visibility(param.Wert);
                                 break;
                             case "P040":
                                 // Only 3, 6, 9 and 12 can be written here. If none is checked, the

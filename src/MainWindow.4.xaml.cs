@@ -1,5 +1,4 @@
 using System;
-using CM_USB;
 using System.Windows;
 using System.Windows.Controls;
 using System.Threading;
@@ -141,48 +140,47 @@ namespace TELLEDOR
                                 this.PAR_PARTY_DAUER_Service.Minimum = param.Min;
                                 break;
                             case "V011":
-                                // Only the upper limit is halved; the lower limit is the device
-                                // minimum as sent. With Min 10 and Max 200 the control allows 10
-                                // to 100. The same rule applies to V011 to V025 and to V041 to
-                                // V115.
+                                // Both limits are halved, as the value is shown halved: with
+                                // Min 10 and Max 200 the control allows 5 to 100. The same rule
+                                // applies to V011 to V025 and to V041 to V115.
                                 this.V011.Maximum = param.Max / 2d;
-                                this.V011.Minimum = param.Min;
+                                this.V011.Minimum = param.Min / 2d;
                                 break;
                             case "V012":
                                 this.V012.Maximum = param.Max / 2d;
-                                this.V012.Minimum = param.Min;
+                                this.V012.Minimum = param.Min / 2d;
                                 break;
                             case "V013":
                                 this.V013.Maximum = param.Max / 2d;
-                                this.V013.Minimum = param.Min;
+                                this.V013.Minimum = param.Min / 2d;
                                 break;
                             case "V014":
                                 this.V014.Maximum = param.Max / 2d;
-                                this.V014.Minimum = param.Min;
+                                this.V014.Minimum = param.Min / 2d;
                                 break;
                             case "V015":
                                 this.V015.Maximum = param.Max / 2d;
-                                this.V015.Minimum = param.Min;
+                                this.V015.Minimum = param.Min / 2d;
                                 break;
                             case "V021":
                                 this.V021.Maximum = param.Max / 2d;
-                                this.V021.Minimum = param.Min;
+                                this.V021.Minimum = param.Min / 2d;
                                 break;
                             case "V022":
                                 this.V022.Maximum = param.Max / 2d;
-                                this.V022.Minimum = param.Min;
+                                this.V022.Minimum = param.Min / 2d;
                                 break;
                             case "V023":
                                 this.V023.Maximum = param.Max / 2d;
-                                this.V023.Minimum = param.Min;
+                                this.V023.Minimum = param.Min / 2d;
                                 break;
                             case "V024":
                                 this.V024.Maximum = param.Max / 2d;
-                                this.V024.Minimum = param.Min;
+                                this.V024.Minimum = param.Min / 2d;
                                 break;
                             case "V025":
                                 this.V025.Maximum = param.Max / 2d;
-                                this.V025.Minimum = param.Min;
+                                this.V025.Minimum = param.Min / 2d;
                                 break;
                             case "V031":
                                 // V031 to V035 are used unscaled at both ends.
@@ -212,163 +210,163 @@ namespace TELLEDOR
                                 // _3_4, and V10x and V11x to _3_5. These suffixes match the P050
                                 // label texts _12, _23, _34 and _35.
                                 this.V_ZU_1_1_2.Maximum = param.Max / 2d;
-                                this.V_ZU_1_1_2.Minimum = param.Min;
+                                this.V_ZU_1_1_2.Minimum = param.Min / 2d;
                                 break;
                             case "V042":
                                 this.V_ZU_2_1_2.Maximum = param.Max / 2d;
-                                this.V_ZU_2_1_2.Minimum = param.Min;
+                                this.V_ZU_2_1_2.Minimum = param.Min / 2d;
                                 break;
                             case "V043":
                                 this.V_ZU_3_1_2.Maximum = param.Max / 2d;
-                                this.V_ZU_3_1_2.Minimum = param.Min;
+                                this.V_ZU_3_1_2.Minimum = param.Min / 2d;
                                 break;
                             case "V044":
                                 this.V_ZU_4_1_2.Maximum = param.Max / 2d;
-                                this.V_ZU_4_1_2.Minimum = param.Min;
+                                this.V_ZU_4_1_2.Minimum = param.Min / 2d;
                                 break;
                             case "V045":
                                 this.V_ZU_5_1_2.Maximum = param.Max / 2d;
-                                this.V_ZU_5_1_2.Minimum = param.Min;
+                                this.V_ZU_5_1_2.Minimum = param.Min / 2d;
                                 break;
                             case "V051":
                                 this.V_AB_1_1_2.Maximum = param.Max / 2d;
-                                this.V_AB_1_1_2.Minimum = param.Min;
+                                this.V_AB_1_1_2.Minimum = param.Min / 2d;
                                 break;
                             case "V052":
                                 this.V_AB_2_1_2.Maximum = param.Max / 2d;
-                                this.V_AB_2_1_2.Minimum = param.Min;
+                                this.V_AB_2_1_2.Minimum = param.Min / 2d;
                                 break;
                             case "V053":
                                 this.V_AB_3_1_2.Maximum = param.Max / 2d;
-                                this.V_AB_3_1_2.Minimum = param.Min;
+                                this.V_AB_3_1_2.Minimum = param.Min / 2d;
                                 break;
                             case "V054":
                                 this.V_AB_4_1_2.Maximum = param.Max / 2d;
-                                this.V_AB_4_1_2.Minimum = param.Min;
+                                this.V_AB_4_1_2.Minimum = param.Min / 2d;
                                 break;
                             case "V055":
                                 this.V_AB_5_1_2.Maximum = param.Max / 2d;
-                                this.V_AB_5_1_2.Minimum = param.Min;
+                                this.V_AB_5_1_2.Minimum = param.Min / 2d;
                                 break;
                             case "V061":
                                 this.V_ZU_1_2_3.Maximum = param.Max / 2d;
-                                this.V_ZU_1_2_3.Minimum = param.Min;
+                                this.V_ZU_1_2_3.Minimum = param.Min / 2d;
                                 break;
                             case "V062":
                                 this.V_ZU_2_2_3.Maximum = param.Max / 2d;
-                                this.V_ZU_2_2_3.Minimum = param.Min;
+                                this.V_ZU_2_2_3.Minimum = param.Min / 2d;
                                 break;
                             case "V063":
                                 this.V_ZU_3_2_3.Maximum = param.Max / 2d;
-                                this.V_ZU_3_2_3.Minimum = param.Min;
+                                this.V_ZU_3_2_3.Minimum = param.Min / 2d;
                                 break;
                             case "V064":
                                 this.V_ZU_4_2_3.Maximum = param.Max / 2d;
-                                this.V_ZU_4_2_3.Minimum = param.Min;
+                                this.V_ZU_4_2_3.Minimum = param.Min / 2d;
                                 break;
                             case "V065":
                                 this.V_ZU_5_2_3.Maximum = param.Max / 2d;
-                                this.V_ZU_5_2_3.Minimum = param.Min;
+                                this.V_ZU_5_2_3.Minimum = param.Min / 2d;
                                 break;
                             case "V071":
                                 this.V_AB_1_2_3.Maximum = param.Max / 2d;
-                                this.V_AB_1_2_3.Minimum = param.Min;
+                                this.V_AB_1_2_3.Minimum = param.Min / 2d;
                                 break;
                             case "V072":
                                 this.V_AB_2_2_3.Maximum = param.Max / 2d;
-                                this.V_AB_2_2_3.Minimum = param.Min;
+                                this.V_AB_2_2_3.Minimum = param.Min / 2d;
                                 break;
                             case "V073":
                                 this.V_AB_3_2_3.Maximum = param.Max / 2d;
-                                this.V_AB_3_2_3.Minimum = param.Min;
+                                this.V_AB_3_2_3.Minimum = param.Min / 2d;
                                 break;
                             case "V074":
                                 this.V_AB_4_2_3.Maximum = param.Max / 2d;
-                                this.V_AB_4_2_3.Minimum = param.Min;
+                                this.V_AB_4_2_3.Minimum = param.Min / 2d;
                                 break;
                             case "V075":
                                 this.V_AB_5_2_3.Maximum = param.Max / 2d;
-                                this.V_AB_5_2_3.Minimum = param.Min;
+                                this.V_AB_5_2_3.Minimum = param.Min / 2d;
                                 break;
                             case "V081":
                                 this.V_ZU_1_3_4.Maximum = param.Max / 2d;
-                                this.V_ZU_1_3_4.Minimum = param.Min;
+                                this.V_ZU_1_3_4.Minimum = param.Min / 2d;
                                 break;
                             case "V082":
                                 this.V_ZU_2_3_4.Maximum = param.Max / 2d;
-                                this.V_ZU_2_3_4.Minimum = param.Min;
+                                this.V_ZU_2_3_4.Minimum = param.Min / 2d;
                                 break;
                             case "V083":
                                 this.V_ZU_3_3_4.Maximum = param.Max / 2d;
-                                this.V_ZU_3_3_4.Minimum = param.Min;
+                                this.V_ZU_3_3_4.Minimum = param.Min / 2d;
                                 break;
                             case "V084":
                                 this.V_ZU_4_3_4.Maximum = param.Max / 2d;
-                                this.V_ZU_4_3_4.Minimum = param.Min;
+                                this.V_ZU_4_3_4.Minimum = param.Min / 2d;
                                 break;
                             case "V085":
                                 this.V_ZU_5_3_4.Maximum = param.Max / 2d;
-                                this.V_ZU_5_3_4.Minimum = param.Min;
+                                this.V_ZU_5_3_4.Minimum = param.Min / 2d;
                                 break;
                             case "V091":
                                 this.V_AB_1_3_4.Maximum = param.Max / 2d;
-                                this.V_AB_1_3_4.Minimum = param.Min;
+                                this.V_AB_1_3_4.Minimum = param.Min / 2d;
                                 break;
                             case "V092":
                                 this.V_AB_2_3_4.Maximum = param.Max / 2d;
-                                this.V_AB_2_3_4.Minimum = param.Min;
+                                this.V_AB_2_3_4.Minimum = param.Min / 2d;
                                 break;
                             case "V093":
                                 this.V_AB_3_3_4.Maximum = param.Max / 2d;
-                                this.V_AB_3_3_4.Minimum = param.Min;
+                                this.V_AB_3_3_4.Minimum = param.Min / 2d;
                                 break;
                             case "V094":
                                 this.V_AB_4_3_4.Maximum = param.Max / 2d;
-                                this.V_AB_4_3_4.Minimum = param.Min;
+                                this.V_AB_4_3_4.Minimum = param.Min / 2d;
                                 break;
                             case "V095":
                                 this.V_AB_5_3_4.Maximum = param.Max / 2d;
-                                this.V_AB_5_3_4.Minimum = param.Min;
+                                this.V_AB_5_3_4.Minimum = param.Min / 2d;
                                 break;
                             case "V101":
                                 this.V_ZU_1_3_5.Maximum = param.Max / 2d;
-                                this.V_ZU_1_3_5.Minimum = param.Min;
+                                this.V_ZU_1_3_5.Minimum = param.Min / 2d;
                                 break;
                             case "V102":
                                 this.V_ZU_2_3_5.Maximum = param.Max / 2d;
-                                this.V_ZU_2_3_5.Minimum = param.Min;
+                                this.V_ZU_2_3_5.Minimum = param.Min / 2d;
                                 break;
                             case "V103":
                                 this.V_ZU_3_3_5.Maximum = param.Max / 2d;
-                                this.V_ZU_3_3_5.Minimum = param.Min;
+                                this.V_ZU_3_3_5.Minimum = param.Min / 2d;
                                 break;
                             case "V104":
                                 this.V_ZU_4_3_5.Maximum = param.Max / 2d;
-                                this.V_ZU_4_3_5.Minimum = param.Min;
+                                this.V_ZU_4_3_5.Minimum = param.Min / 2d;
                                 break;
                             case "V105":
                                 this.V_ZU_5_3_5.Maximum = param.Max / 2d;
-                                this.V_ZU_5_3_5.Minimum = param.Min;
+                                this.V_ZU_5_3_5.Minimum = param.Min / 2d;
                                 break;
                             case "V111":
                                 this.V_AB_1_3_5.Maximum = param.Max / 2d;
-                                this.V_AB_1_3_5.Minimum = param.Min;
+                                this.V_AB_1_3_5.Minimum = param.Min / 2d;
                                 break;
                             case "V112":
                                 this.V_AB_2_3_5.Maximum = param.Max / 2d;
-                                this.V_AB_2_3_5.Minimum = param.Min;
+                                this.V_AB_2_3_5.Minimum = param.Min / 2d;
                                 break;
                             case "V113":
                                 this.V_AB_3_3_5.Maximum = param.Max / 2d;
-                                this.V_AB_3_3_5.Minimum = param.Min;
+                                this.V_AB_3_3_5.Minimum = param.Min / 2d;
                                 break;
                             case "V114":
                                 this.V_AB_4_3_5.Maximum = param.Max / 2d;
-                                this.V_AB_4_3_5.Minimum = param.Min;
+                                this.V_AB_4_3_5.Minimum = param.Min / 2d;
                                 break;
                             case "V115":
                                 this.V_AB_5_3_5.Maximum = param.Max / 2d;
-                                this.V_AB_5_3_5.Minimum = param.Min;
+                                this.V_AB_5_3_5.Minimum = param.Min / 2d;
                                 break;
                         }
                     }

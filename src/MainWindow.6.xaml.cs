@@ -10,7 +10,6 @@ using System.Windows.Threading;
 using System.IO;
 using Microsoft.Win32;
 using System.ComponentModel;
-using CM_USB;
 
 /*Debug Modus: Wird beim kompilieren der Variable DEBUG_MODE der Wert true übergeben
  * wird im Hintergrund die Entwicklertoolunterstützung aktiviert.*/
@@ -350,7 +349,7 @@ namespace TELLEDOR
                 if ((Keyboard.Modifiers & (ModifierKeys.Shift | ModifierKeys.Control)) == (ModifierKeys.Shift | ModifierKeys.Control) && Keyboard.IsKeyDown(Key.B)) //Abmelden des Bedienteils
                 {
                     DebugOutput("Debug-Tool: Abmeldung senden (Strg+Umsch+B)");
-                    byte[] buffer = new byte[9] { 0x09, 4, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x0D };
+                    byte[] buffer = new byte[9] { 0x09, 4, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x07 };
                     virtualCOM.Send(buffer);
                 }
 
@@ -395,9 +394,8 @@ namespace TELLEDOR
             //Zweiteilung weil .InitialDirectory möglicherweise garnicht zum Tragen kommt (nur bei erster Speicherung)
             saveFileDialog.InitialDirectory = Path;    //Speicherort
             saveFileDialog.FileName = FileName;        //Dateiname
-            saveFileDialog.ShowDialog();
-            // A blank name means there is nothing to write to.
-            if (!saveFileDialog.FileName.Equals(String.Empty))
+            // Cancel or close returns false: nothing is written.
+            if (saveFileDialog.ShowDialog() == true)
             {
                 try
                 {
@@ -427,7 +425,7 @@ namespace TELLEDOR
         }
 
         //Werkseinstellung Anzeigen
-        private void Werkseinstellung_Click(object sender, EventArgs e)
+        internal void Werkseinstellung_Click(object sender, EventArgs e)
         {
             // The GUI is updated first, then ConfigLoaded is set, so that Parameter_Update and
             // Toggle_Edit_Enabled see a loaded configuration.
@@ -487,7 +485,7 @@ namespace TELLEDOR
         private void Bedienteil_Schreiben_Service_Click(object sender, RoutedEventArgs e)
         {
             //Verhindern, dass beide Betriebsarten deaktiviert werden können
-            if (PARAM_ID == 5 && P102_WRG2_Service.IsChecked == false && P102_WRG2_Service.IsChecked == false && P102_WRG2_Service.IsChecked == false && P102_WRG2_Service.IsChecked == false)
+            if (PARAM_ID == 5 && P102_WRG2_Service.IsChecked == false && P102_Querluft2_Service.IsChecked == false && P102_Zuluft2_Service.IsChecked == false && P102_Abluft2_Service.IsChecked == false)
             {
                 System.Windows.MessageBox.Show(language._LanguageSet.Betriebsart_Dialog_Text, language._LanguageSet.FehlgeschlagenTitel, MessageBoxButton.OK, MessageBoxImage.Hand, MessageBoxResult.OK);
             }
@@ -647,8 +645,8 @@ namespace TELLEDOR
             //Eventuell im falschen Thread?
             if (this.Dispatcher.Thread.ManagedThreadId != Thread.CurrentThread.ManagedThreadId)
             {
-                // This redirects through the customer-load callback.
-                this.Dispatcher.Invoke(new Datei_Lesen_Customer_Click_Callback(Datei_Lesen_Customer_Click), new object[] { null, null });
+                // The customer delegate type is reused; it only has to match the (sender, e) signature.
+                this.Dispatcher.Invoke(new Datei_Lesen_Customer_Click_Callback(Datei_Lesen_Service_Click), new object[] { null, null });
                 //Diese Funktion erneut aufrufen, aber im "Haupt"-Thread! Parameter werden in das object[] reingegeben,
                 //müssen in der Funktion aber anschließend separat extrahiert werden.
             }

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Shell;
 using CM_AUX;
-using CM_USB;
 using Microsoft.Win32;
 
 namespace TELLEDOR
@@ -35,7 +34,7 @@ namespace TELLEDOR
 				string UserPath;
 				// Personal is the user's Documents folder. The Service subfolder is created on
 				// first use so the dialog can open in it.
-				UserPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Ventaria\Unohab\Service";
+				UserPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Airflow\Unohab\Service";
 
 				if (!Directory.Exists(UserPath))
 				{
@@ -233,9 +232,10 @@ namespace TELLEDOR
 			P008_Abluft_Factory_Service.Visibility = Visibility.Hidden;
 			P008_Border_Service.Visibility = Visibility.Visible;
 
-			language._LanguageSet.Zulufteinstellungen_Text = language._LanguageSet.Zulufteinstellungen_Text_V3;
-			language._LanguageSet.Zulufteinstellungen_Zuluft_Text = language._LanguageSet.Zulufteinstellungen_Zuluft_Text_V3;
-			language._LanguageSet.Zulufteinstellungen_Alle_Text = language._LanguageSet.Zulufteinstellungen_Alle_Text_V3;
+			// Supply-air wording: V3 only for ID 5, V2 for every other ID.
+			language._LanguageSet.Zulufteinstellungen_Text = PARAM_ID == 5 ? language._LanguageSet.Zulufteinstellungen_Text_V3 : language._LanguageSet.Zulufteinstellungen_Text_V2;
+			language._LanguageSet.Zulufteinstellungen_Zuluft_Text = PARAM_ID == 5 ? language._LanguageSet.Zulufteinstellungen_Zuluft_Text_V3 : language._LanguageSet.Zulufteinstellungen_Zuluft_Text_V2;
+			language._LanguageSet.Zulufteinstellungen_Alle_Text = PARAM_ID == 5 ? language._LanguageSet.Zulufteinstellungen_Alle_Text_V3 : language._LanguageSet.Zulufteinstellungen_Alle_Text_V2;
 
 			// Of the V3-layout versions, only version 5 offers the customer lock button.
 			if (PARAM_ID == 5)
@@ -289,8 +289,8 @@ namespace TELLEDOR
 				}
 				case "IconFunktionSchlummerParty1":
 				case "IconFunktionSchlummerParty2":
-				case "IconFunktionSchlummerPartyService1":
-				case "IconFunktionSchlummerPartyService2":
+				case "IconFunktionSchlummerParty1_Service":
+				case "IconFunktionSchlummerParty2_Service":
 				{
 					TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_SchlummerParty_Text);
 					tooltip = "IconFunktionSchlummerParty";
@@ -331,7 +331,7 @@ namespace TELLEDOR
 				case "IconFunktionenExternerKontakt5":
 				case "IconFunktionenExternerKontaktService1":
 				case "IconFunktionenExternerKontaktService2":
-				case "IconFunktionenExternerKontaktService3":
+				case "IconFunktionenExternerKontakt3_Service":
 				case "IconFunktionenExternerKontaktService4":
 				case "IconFunktionenExternerKontaktService5":
 				{
@@ -364,10 +364,10 @@ namespace TELLEDOR
 				case "IconFunktion2Bedienteil2":
 				case "IconFunktion2Bedienteil3":
 				case "IconFunktion2Bedienteil4":
-				case "IconFunktion2BedienteilService1":
-				case "IconFunktion2BedienteilService2":
-				case "IconFunktion2BedienteilService3":
-				case "IconFunktion2BedienteilService4":
+				case "IconFunktion2Bedienteil1_Service":
+				case "IconFunktion2Bedienteil2_Service":
+				case "IconFunktion2Bedienteil3_Service":
+				case "IconFunktion2Bedienteil4_Service":
 				{
 					TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_FunktionBedienteil_ID3_Text);
 					tooltip = "IconFunktionBedienteil_ID3";
@@ -555,8 +555,8 @@ namespace TELLEDOR
 			V_ZU_1_1_1_Locked.Content = language._LanguageSet.Vgl_Stufe_Zwei;
 			V_AB_1_1_1_Locked.Content = language._LanguageSet.Vgl_Stufe_Zwei;
 
-			// Redraws the help text that was last shown, now in the new language. Keys not listed
-			// here, such as the party/slumber or ID3 panel keys, blank the box.
+			// Redraws the help text that was last shown, now in the new language. An empty or
+			// unknown key blanks the box.
 			switch (tooltip)
 			{
 				case "IconFilterwechsel":
@@ -569,12 +569,14 @@ namespace TELLEDOR
 					TooltipBox.NavigateToString(language._LanguageSet.Tooltip_Mindestluefterstufe);
 					break;
 				case "IconZuluftEinstellung":
+				case "IconZuluftEinstellung_V2":
 					if (PARAM_ID == 5)
 						TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_ZuluftEinstellung);
 					else
 						TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_ZuluftEinstellung_V2);
 					break;
 				case "IconFunktionenExternerKontakt":
+				case "IconFunktionenExternerKontakt_V2":
 					if (PARAM_ID == 5)
 						TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_FunktionenExternerKontakt);
 					else
@@ -582,6 +584,12 @@ namespace TELLEDOR
 					break;
 				case "IconFunktionBedienteil":
 					TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_FunktionBedienteil);
+					break;
+				case "IconFunktionBedienteil_ID3":
+					TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_FunktionBedienteil_ID3_Text);
+					break;
+				case "IconFunktionSchlummerParty":
+					TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_SchlummerParty_Text);
 					break;
 				case "IconLEDAnzeige":
 					TooltipBox.NavigateToString(language._LanguageSet.Tooltipp_LEDAnzeige);

@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using CM_AUX;
 using System.IO;
-using CM_USB;
 using System.Diagnostics;
 using System.Threading;
 
@@ -136,7 +135,7 @@ namespace TELLEDOR
             // The settings file lives under the machine-wide program data folder, so every user of
             // the computer shares one language choice and one set of factory, minimum and maximum
             // values.
-            string CFG_Path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Brisova\Nornevik\";
+            string CFG_Path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Airflow\Unohab\";
             string CFG_File = "config.cfg";
             string CFG_Full = CFG_Path + CFG_File;
 
@@ -218,6 +217,22 @@ namespace TELLEDOR
         // -----------------------
         private void Load_Images()
         {
+            // Platzhalter: ein kleines hellgraues Bild für jedes Image-Feld (ein leeres Image hat
+            // keine Größe und bekommt kein MouseEnter)
+            byte[] pixel = new byte[16 * 16 * 4];
+            for (int i = 0; i < pixel.Length; i++) pixel[i] = 0xD0;
+            System.Windows.Media.Imaging.BitmapSource platzhalter = System.Windows.Media.Imaging.BitmapSource.Create(16, 16, 96, 96, System.Windows.Media.PixelFormats.Bgra32, null, pixel, 16 * 4);
+            platzhalter.Freeze();
+            foreach (System.Reflection.FieldInfo feld in typeof(MainWindow).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+            {
+                if (feld.GetValue(this) is Image bild)
+                {
+                    bild.Source = platzhalter;
+                    bild.Width = 16;
+                    bild.Height = 16;
+                    bild.Margin = new Thickness(4, 0, 4, 0);
+                }
+            }
             DebugOutput("Grafiken geladen");
         }
 

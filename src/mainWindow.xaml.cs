@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
@@ -50,15 +51,45 @@ namespace TELLEDOR
         /// </summary>
         internal Language language;
 
-        #region Main Window Events and methods
+        #region Programmstand und Geräteparameter
 
-        public MainWindow()
-        {
-            // Must run before any element named in the XAML is touched, because it creates those
-            // elements.
-            this.InitializeComponent();
-        }
+        internal const string Version = "1.0.0";
+        internal const string Date = "01.08.2026";
+        internal bool DEBUG_MODE = false;
+        /// <summary>
+        /// Parameter-ID des Bedienteils; bis ein Bedienteil etwas anderes meldet gilt ID 2.
+        /// </summary>
+        internal int PARAM_ID = 2;
+        internal string BedienteilVersion = string.Empty;
+        internal string ParameterLoadedPath = string.Empty;
 
-        #endregion Main Window Events and methods
+        internal enum ProgressStatus { Normal, Fehlgeschlagen }
+
+        #endregion Programmstand und Geräteparameter
+
+        #region Callbacks für Aufrufe aus anderen Threads
+
+        internal delegate void DebugOutputCallback(string text);
+        internal delegate void Sprachauswahl_Box_Update_Callback(List<ComboBoxItem> list);
+        internal delegate void ShutDown_Callback();
+        internal delegate void BerechneBetriebsstundenCallback(byte[] Rohwerte);
+        internal delegate void ZeigeBetriebsstundenCallback();
+        internal delegate void Factory_Update_Callback();
+        internal delegate void GUI_Toggle_Callback();
+        internal delegate void Parameter_Update_Callback(bool DynamicTable);
+        internal delegate void Update_Boundries_Callback();
+        internal delegate void PIN_Toggle_Callback();
+        internal delegate void Buttons_Toggle_Callback();
+        internal delegate void Toggle_Edit_Enabled_Callback();
+        internal delegate void Update_Progress_Callback(double value);
+        internal delegate void Show_ProgressIndicator_Callback();
+        internal delegate void Hide_ProgressIndicator_Callback();
+        internal delegate void ChangeProgressIndicator_Callback(int state);
+        internal delegate void Datei_Lesen_Customer_Click_Callback(object sender, RoutedEventArgs e);
+        internal delegate void Datei_Schreiben_Customer_Click_Callback(object sender, RoutedEventArgs e);
+        internal delegate void Update_ParamID_Callback();
+        internal delegate void UpdateLanguageDynamics_Callback();
+
+        #endregion Callbacks für Aufrufe aus anderen Threads
     }
 }
