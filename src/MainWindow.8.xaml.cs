@@ -912,9 +912,8 @@ namespace TELLEDOR
             P106_4.Visibility = P106_5.Visibility = Visibility.Collapsed;
             P106_4_Service.Visibility = P106_5_Service.Visibility = Visibility.Collapsed;
             LanguageSelector.Visibility = Visibility.Hidden;
-            ProgressIndicator.Visibility = Visibility.Hidden;
-            ProgressIndicator.Height = 0;
-            UnlockIcon.Visibility = Visibility.Collapsed;
+            Hide_ProgressIndicator();
+            PIN_Toggle();
             Ba_V2.Visibility = Visibility.Hidden;
             Ba_Service_V2.Visibility = Visibility.Hidden;
             DeviceLockCustomer.Visibility = Visibility.Hidden;
