@@ -69,8 +69,9 @@ namespace TELLEDOR
                     else if (!com.IsExistant())
                     {
                         com.Schliessen();
-                        HWND.Buttons_Toggle();
                     }
+                    // Bei jedem Durchlauf, damit die Knöpfe auch einer geladenen Datei folgen.
+                    HWND.Buttons_Toggle();
                 }
                 catch (Exception ex)
                 {
@@ -103,8 +104,9 @@ namespace TELLEDOR
             {
                 HWND.DebugOutput("Das Bedienteil konnte nicht ausgelesen werden");
                 HWND.DebugOutput(ex.Message);
+                // Beim nächsten Durchlauf wird neu verbunden.
+                com.Schliessen();
             }
-            HWND.Buttons_Toggle();
         }
 
         /// <summary>

@@ -672,9 +672,9 @@ namespace TELLEDOR
                 (L_Entprellzeit_Extern_1, null, "Service_GUI_Entprellzeit_Extern"),
                 (L_Entprellzeit_Extern_2, null, "ZehntelSekunden"),
                 (L_Verzoegerung_Luefterstufe_1, null, "Service_GUI_Umschaltzeit_Luefterstufe"),
-                (L_Verzoegerung_Luefterstufe_2, null, "ZehntelSekunden"),
+                (L_Verzoegerung_Luefterstufe_2, null, "LED_Leuchtdauer_Einheit_Text"),
                 (L_Verzoegerung_Betriebsart_1, null, "Service_GUI_Umschaltzeit_Betriebsart"),
-                (L_Verzoegerung_Betriebsart_2, null, "ZehntelSekunden"),
+                (L_Verzoegerung_Betriebsart_2, null, "LED_Leuchtdauer_Einheit_Text"),
             };
             foreach ((FrameworkElement element, FrameworkElement service, string eigenschaft) in texte)
             {

@@ -131,6 +131,7 @@ namespace TELLEDOR
                 if (com.ServiceAccess)
                 {
                     HWND.ConfigLoadedService = true;
+                    BackupParameterListService();
                 }
                 else
                 {
@@ -168,6 +169,10 @@ namespace TELLEDOR
                         com.ParameterSchreiben(liste[i].Adresse, HWND.PARAM_ID, liste[i].Wert);
                     }
                     HWND.Update_Progress((i + 1) / (double)liste.Count);
+                }
+                if (com.ServiceAccess)
+                {
+                    BackupParameterListService();
                 }
             });
         }

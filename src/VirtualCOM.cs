@@ -235,11 +235,14 @@ namespace TELLEDOR
         }
 
         /// <summary>
-        /// Anmeldung am Bedienteil; Bit 0 der Antwort meldet eine gesetzte PIN-Sperre, eine
-        /// Ablehnung sperrt das Bedienteil für dieses Programm.
+        /// Anmeldung am Bedienteil; setzt AnmeldungCustomer/AnmeldungService nach der Art der Anmeldung.
+        /// Bit 0 der Antwort meldet eine gesetzte PIN-Sperre, eine Ablehnung sperrt das Bedienteil
+        /// für dieses Programm.
         /// </summary>
         private void Anmelden(byte[] schluessel, string art)
         {
+            HWND.AnmeldungCustomer = schluessel == SCHLUESSEL_CUSTOMER;
+            HWND.AnmeldungService = schluessel == SCHLUESSEL_SERVICE;
             try
             {
                 byte status = Anfrage(ANMELDEN, schluessel)[0];
