@@ -60,8 +60,9 @@ namespace TELLEDOR
                 // folder>\lan".
                 Sprachdatei_Verzeichnis = AppDomain.CurrentDomain.BaseDirectory + "lan";
                 // Only names ending in "xml" are kept, compared case-sensitively. A file named
-                // "x.XML" is left out of the list and therefore gets no selector entry.
-                Sprache_Dateien = Directory.EnumerateFiles(Sprachdatei_Verzeichnis).Where(f => f.EndsWith("xml")).ToList();
+                // "x.XML" is left out of the list and therefore gets no selector entry. A name
+                // without '-' has no "<code>-<label>" and is left out as well.
+                Sprache_Dateien = Directory.EnumerateFiles(Sprachdatei_Verzeichnis).Where(f => f.EndsWith("xml") && Path.GetFileName(f).Contains('-')).ToList();
                 char[] dirspliter = { '\\' };
                 char[] end_spliter = { '-' };
                 char[] space_spliter = { ' ' };
@@ -82,9 +83,8 @@ namespace TELLEDOR
 
                             // The file name without path and ".xml" is split on '-'. Position 0
                             // becomes the language code and position 1 the label. For example,
-                            // "07-IT Italian.xml" gives ["07", "IT Italian"]. A name without '-'
-                            // has no data[1], which throws and aborts the whole loop into the
-                            // catch block. Any further '-' parts are ignored.
+                            // "07-IT Italian.xml" gives ["07", "IT Italian"]. Names without '-'
+                            // were left out above. Any further '-' parts are ignored.
                             string[] data = _file.Split(dirspliter).Last().Replace(".xml", "").Split(end_spliter);
                             ComboBoxItem dat = new ComboBoxItem();
 

@@ -900,7 +900,7 @@ namespace TELLEDOR
                                 case "P003":
                                     P003.Value = par.Factory / 10.0;
                                     break;
-                                // In this list, only the P005 entry fills the P005 control.
+                                case "P004":
                                 case "P005":
                                     P005.Value = par.Factory;
                                     break;

@@ -801,7 +801,9 @@ namespace TELLEDOR
                 else
                 {
                     // Back in the owner view, the defaults button resets owner settings again
-                    // instead of service ones.
+                    // instead of service ones. Removing first keeps a single subscription when
+                    // the owner view is already shown.
+                    Bt_Werkseinstellung.Click -= Werkseinstellung_Customer_Click;
                     Bt_Werkseinstellung.Click += Werkseinstellung_Customer_Click;
                     Bt_Werkseinstellung.Click -= Werkseinstellung_Service_Click;
 

@@ -468,6 +468,7 @@ namespace TELLEDOR
                 Bt_Betriebsstunden.Visibility = Visibility.Hidden;
                 DeviceUploadCustomer.Visibility = Visibility.Hidden;
                 DeviceUploadService.Visibility = Visibility.Hidden;
+                ServicePinClear.Visibility = Visibility.Hidden;
                 // Reached with the port open and the Bedienteil unlocked only when the PIN is
                 // locked. Customer download and upload then stay hidden. Service download,
                 // Bt_Werkseinstellung and Bt_Betriebsstunden additionally need AnmeldungService,
