@@ -3,7 +3,7 @@ using TELLEDOR;
 using Xunit;
 
 /// <summary>
-/// Die Telegramme von VirtualCOM: Aufbau wie die Debug-Telegramme in MainWindow.6.xaml.cs, und
+/// Die Telegramme von VirtualCOM: Aufbau wie die Debug-Telegramme in MainWindow.Ereignisse.cs, und
 /// die Prüfung der Antworten.
 /// </summary>
 public class TelegrammTests
