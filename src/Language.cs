@@ -182,7 +182,7 @@ namespace TELLEDOR
 
                     // Only ParamID 5 gets the V3 wording, every other ID gets V2 (the same rule
                     // as Read_Language_File and Update_ParamID).
-                    if (HWND.get_ParamID() == 5)      // ID5 = TELLEDOR
+                    if (HWND.ParamID == 5)      // ID5 = TELLEDOR
                     {
                         // Both variants still hold the German defaults at this point, so this only
                         // chooses which default wording is shown before any language file is read.
@@ -314,7 +314,7 @@ namespace TELLEDOR
 
                 // This must come after both variant sets above have been read, otherwise the
                 // visible texts would be copied from the previous language. Only ID 5 gets V3.
-                if (HWND.get_ParamID() != 5)
+                if (HWND.ParamID != 5)
                 {
                     _LanguageSet.Zulufteinstellungen_Text = _LanguageSet.Zulufteinstellungen_Text_V2;
                     _LanguageSet.Zulufteinstellungen_Zuluft_Text = _LanguageSet.Zulufteinstellungen_Zuluft_Text_V2;

@@ -146,9 +146,9 @@ namespace TELLEDOR
 			Update_ParamID();
 		}
 
-		public int get_ParamID()
+		public int ParamID
 		{
-			return PARAM_ID;
+			get { return PARAM_ID; }
 		}
 
 		public void Update_ParamID()
