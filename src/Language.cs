@@ -72,7 +72,7 @@ namespace TELLEDOR
                 // V2/V3 texts are touched.
                 if ((Sprache_Dateien != null) && (Sprache_Dateien.Count != 0))
                 {
-                    List<ComboBoxItem> dato = new List<ComboBoxItem>();
+                    List<ComboBoxItem> eintraege = new List<ComboBoxItem>();
 
                     foreach (string _file in Sprache_Dateien)
                     {
@@ -86,7 +86,7 @@ namespace TELLEDOR
                             // "07-IT Italian.xml" gives ["07", "IT Italian"]. Names without '-'
                             // were left out above. Any further '-' parts are ignored.
                             string[] data = _file.Split(dirspliter).Last().Replace(".xml", "").Split(end_spliter);
-                            ComboBoxItem dat = new ComboBoxItem();
+                            ComboBoxItem eintrag = new ComboBoxItem();
 
                             // For known labels, the log name and the selector text are replaced by
                             // the language's own name for itself. Any other label passes through
@@ -95,52 +95,52 @@ namespace TELLEDOR
                             {
                                 case "DE German":
                                     Sprache_Bezeichnung.Add("DE Deutsch");
-                                    dat.Content = "Deutsch";
+                                    eintrag.Content = "Deutsch";
                                     break;
 
                                 case "FR French":
                                     Sprache_Bezeichnung.Add("FR Française");
-                                    dat.Content = "Française";
+                                    eintrag.Content = "Française";
                                     break;
 
                                 case "HR Croatian":
                                     Sprache_Bezeichnung.Add("HR Hrvatski");
-                                    dat.Content = "Hrvatski";
+                                    eintrag.Content = "Hrvatski";
                                     break;
 
                                 case "HU Hungarian":
                                     Sprache_Bezeichnung.Add("HU Magyar");
-                                    dat.Content = "Magyar";
+                                    eintrag.Content = "Magyar";
                                     break;
 
                                 case "IT Italian":
                                     Sprache_Bezeichnung.Add("IT Italiano");
-                                    dat.Content = "Italiano";
+                                    eintrag.Content = "Italiano";
                                     break;
 
                                 case "PL Polish":
                                     Sprache_Bezeichnung.Add("PL Polski");
-                                    dat.Content = "Polski";
+                                    eintrag.Content = "Polski";
                                     break;
 
                                 case "RU Russian":
                                     Sprache_Bezeichnung.Add("RU Русский");
-                                    dat.Content = "Русский";
+                                    eintrag.Content = "Русский";
                                     break;
 
                                 case "SK Slovak":
                                     Sprache_Bezeichnung.Add("SK Slovenský");
-                                    dat.Content = "Slovenský";
+                                    eintrag.Content = "Slovenský";
                                     break;
 
                                 case "SL Slovenian":
                                     Sprache_Bezeichnung.Add("SL Slovenščina");
-                                    dat.Content = "Slovenščina";
+                                    eintrag.Content = "Slovenščina";
                                     break;
 
                                 case "CZ Czech":
                                     Sprache_Bezeichnung.Add("CZ Čeština");
-                                    dat.Content = "Čeština";
+                                    eintrag.Content = "Čeština";
                                     break;
 
                                 // For an unknown label, the logged name is the full label. The
@@ -151,11 +151,11 @@ namespace TELLEDOR
                                     Sprache_Bezeichnung.Add(data[1]);
                                     if (data[1].Split(space_spliter).Length == 2)
                                     {
-                                        dat.Content = data[1].Split(space_spliter)[1];
+                                        eintrag.Content = data[1].Split(space_spliter)[1];
                                     }
                                     else
                                     {
-                                        dat.Content = data[1];
+                                        eintrag.Content = data[1];
                                     }
 
                                     break;
@@ -173,12 +173,12 @@ namespace TELLEDOR
                                 HWND.LanguageSelector.Visibility = Visibility.Visible;    // Only enable Language selection when language list > 0
                             }
 
-                            dato.Add(dat);
+                            eintraege.Add(eintrag);
                         }
                     }
                     // The items are handed over in file-enumeration order. The index of the chosen
                     // item is the index that Read_Language_File expects.
-                    HWND.Sprachauswahl_Box_Update(dato);
+                    HWND.Sprachauswahl_Box_Update(eintraege);
 
                     // Only ParamID 5 gets the V3 wording, every other ID gets V2 (the same rule
                     // as Read_Language_File and Update_ParamID).

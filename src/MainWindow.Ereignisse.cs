@@ -439,13 +439,13 @@ namespace TELLEDOR
         private void Bedienteil_Lesen_Customer_Click(object sender, RoutedEventArgs e)
         {
             //Asynchron:
-            Thread temp = new Thread(parameter.BedienteilLesen);
+            Thread BedienteilLesenThread = new Thread(parameter.BedienteilLesen);
             // ServiceAccess is set before Start. The worker gets no parameters, so this flag is
             // how it knows whether to read customer or service data.
             virtualCOM.ServiceAccess = false;
             // Nothing prevents a second click from starting another reader thread while one is
             // still running.
-            temp.Start(); //Der neue Thread ist so "dumm", nichts abzufragen, ob die andere Seite fertig ist, und bekommt für den Funktionsaufruf keine Parameter mitgegeben!
+            BedienteilLesenThread.Start(); //Der neue Thread ist so "dumm", nichts abzufragen, ob die andere Seite fertig ist, und bekommt für den Funktionsaufruf keine Parameter mitgegeben!
         }
 
         //Bedienteil Schreiben Customer
@@ -464,9 +464,9 @@ namespace TELLEDOR
                 Parameter_Update(true);
 
                 //Asynchron:
-                Thread temp = new Thread(parameter.BedienteilSchreiben);
+                Thread BedienteilSchreibenThread = new Thread(parameter.BedienteilSchreiben);
                 virtualCOM.ServiceAccess = false;
-                temp.Start(); //nutzt hier die Werte wie BedienteilLesen() auch, jedoch muss die Methode selber auf jeden "Parameter-leer"-STX Block warten um die Daten zu schreiben!
+                BedienteilSchreibenThread.Start(); //nutzt hier die Werte wie BedienteilLesen() auch, jedoch muss die Methode selber auf jeden "Parameter-leer"-STX Block warten um die Daten zu schreiben!
             }
         }
 
@@ -474,10 +474,10 @@ namespace TELLEDOR
         private void Bedienteil_Lesen_Service_Click(object sender, RoutedEventArgs e)
         {
             //Asynchron:
-            Thread temp = new Thread(parameter.BedienteilLesen);
+            Thread BedienteilLesenThread = new Thread(parameter.BedienteilLesen);
             // This is the service variant, so the worker reads with service access.
             virtualCOM.ServiceAccess = true;
-            temp.Start(); //Der neue Thread ist so "dumm", nichts abzufragen, ob die andere Seite fertig ist, und bekommt für den Funktionsaufruf keine Parameter mitgegeben, 
+            BedienteilLesenThread.Start(); //Der neue Thread ist so "dumm", nichts abzufragen, ob die andere Seite fertig ist, und bekommt für den Funktionsaufruf keine Parameter mitgegeben, 
             //was bei Delegates geht!
         }
 
@@ -497,11 +497,11 @@ namespace TELLEDOR
                 Parameter_Update(true);
 
                 //Asynchron:
-                Thread temp = new Thread(parameter.BedienteilSchreiben);
+                Thread BedienteilSchreibenThread = new Thread(parameter.BedienteilSchreiben);
                 // This is the same as the customer write, but the worker is told to use service
                 // access.
                 virtualCOM.ServiceAccess = true;
-                temp.Start(); //nutzt hier die Werte wie BedienteilLesen() auch, jedoch muss die Methode selber auf jeden "Parameter-leer"-STX Block warten um die Daten zu schreiben!
+                BedienteilSchreibenThread.Start(); //nutzt hier die Werte wie BedienteilLesen() auch, jedoch muss die Methode selber auf jeden "Parameter-leer"-STX Block warten um die Daten zu schreiben!
             }
         }
 

@@ -682,11 +682,11 @@ namespace TELLEDOR
 		/// </summary>
 		private void Betriebsstunden_Customer_Click(object sender, RoutedEventArgs e)
 		{
-			Thread BedienteilLesenThread = new Thread(parameter.BedienteilBetriebsstundenLoeschen);
+			Thread BetriebsstundenLoeschenThread = new Thread(parameter.BedienteilBetriebsstundenLoeschen);
 
 			virtualCOM.ServiceAccess = false;
 
-			BedienteilLesenThread.Start();
+			BetriebsstundenLoeschenThread.Start();
 		}
 
 		/// <summary>
