@@ -557,9 +557,6 @@ namespace TELLEDOR
                             byte[] data = new byte[48];
                             b.Read(data, 0, 48);
 
-                            //Umwandeln:
-                            byte[] help = new byte[4] { 0x00, 0x00, data[0x03], data[0x04] };
-
                             //Prüfung ob Datei kompatibel mit Bedienteil:
                             if (data[0x00] != PARAM_ID)
                             {
@@ -691,9 +688,6 @@ namespace TELLEDOR
                             // instead of raising an error.
                             b.Read(data, 0, 119);
 
-
-                            //Umwandeln:
-                            byte[] help = new byte[4] { 0x00, 0x00, data[0x03], data[0x04] };
 
                             //Prüfung ob Datei kompatibel mit Bedienteil:
                             if (data[0x00] != PARAM_ID)
@@ -827,19 +821,18 @@ namespace TELLEDOR
                     using (BinaryWriter b = new BinaryWriter(File.Open(saveFileDialog.FileName, FileMode.Create)))    //Schreib-Objekt
                     {
                         //Jahr in Byte-Array schreiben:
-                        byte[] help = new byte[4];
                         // Only the low two bytes of the big-endian year are stored. For example,
                         // 2024 = 0x000007E8 gives data[3] = 0x07 and data[4] = 0xE8; years above
                         // 65535 would not fit.
-                        help = CM_AUX.Integer.Integer_To_BigEndian_Byte(DateTime.Now.Year);
+                        byte[] Year = CM_AUX.Integer.Integer_To_BigEndian_Byte(DateTime.Now.Year);
 
                         //Datenstruktur:
                         byte[] data = new byte[48];
                         data[0x00] = (Byte)PARAM_ID;
                         data[0x01] = (Byte)DateTime.Now.Hour;
                         data[0x02] = (Byte)DateTime.Now.Minute;  //DateTime.Now.Millisecond wird im Bedienteil auf 0 gesetzt / wird NICHT beachtet!
-                        data[0x03] = help[2];
-                        data[0x04] = help[3];
+                        data[0x03] = Year[2];
+                        data[0x04] = Year[3];
                         data[0x05] = (Byte)DateTime.Now.Month;
                         data[0x06] = (Byte)DateTime.Now.Day;
                         // Header bytes 7 to 15 are written as zero. The load code reads only bytes

@@ -68,10 +68,9 @@ namespace TELLEDOR
 				// closes the stream even when filling the buffer throws.
 				using (BinaryWriter binaryWriter = new BinaryWriter(File.Open(saveFileDialog.FileName, FileMode.Create)))
 				{
-					Byte[] Year = new Byte[4];
 					// Only the two low-order bytes of the year are stored, high byte first. For
 					// example, 2024 is 0x000007E8, so offset 3 gets 0x07 and offset 4 gets 0xE8.
-					Year = Integer.Integer_To_BigEndian_Byte(System.DateTime.Now.Year);
+					Byte[] Year = Integer.Integer_To_BigEndian_Byte(System.DateTime.Now.Year);
 
 					// The record is a fixed 0x77 (119) bytes: a 16-byte header at 0x00 to 0x0F,
 					// then parameter values. Byte 0 is the parameter version, so a reader can tell
@@ -156,7 +155,7 @@ namespace TELLEDOR
 			if (Dispatcher.Thread.ManagedThreadId != Thread.CurrentThread.ManagedThreadId)
 			{
 				Update_ParamID_Callback d = Update_ParamID;
-				Dispatcher.Invoke(d, (Object[])null);
+				Dispatcher.Invoke(d);
 				return;
 			}
 
@@ -459,7 +458,7 @@ namespace TELLEDOR
 			if (Dispatcher.Thread.ManagedThreadId != Thread.CurrentThread.ManagedThreadId)
 			{
 				UpdateLanguageDynamics_Callback d = UpdateLanguageDynamics;
-				Dispatcher.Invoke(d, (Object[])null);
+				Dispatcher.Invoke(d);
 				return;
 			}
 
