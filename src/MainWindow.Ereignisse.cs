@@ -341,7 +341,7 @@ namespace TELLEDOR
                 {
                     DebugOutput("Debug-Tool: Anmeldung senden (Strg+Umsch+V)");
                     // The first byte of each telegram equals its total length: 9, 9, 5 and 6 here.
-                    byte[] buffer = new byte[9] { 0x09, 4, 0x48, 0x45, 0x4C, 0x49, 0x4F, 0x53, 0xD1 };
+                    byte[] buffer = new byte[9] { 0x09, VirtualCOM.ANMELDEN, 0x48, 0x45, 0x4C, 0x49, 0x4F, 0x53, 0xD1 };
                     virtualCOM.Send(buffer);
                 }
 
@@ -349,7 +349,7 @@ namespace TELLEDOR
                 if ((Keyboard.Modifiers & (ModifierKeys.Shift | ModifierKeys.Control)) == (ModifierKeys.Shift | ModifierKeys.Control) && Keyboard.IsKeyDown(Key.B)) //Abmelden des Bedienteils
                 {
                     DebugOutput("Debug-Tool: Abmeldung senden (Strg+Umsch+B)");
-                    byte[] buffer = new byte[9] { 0x09, 4, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x07 };
+                    byte[] buffer = new byte[9] { 0x09, VirtualCOM.ANMELDEN, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x07 };
                     virtualCOM.Send(buffer);
                 }
 
@@ -358,7 +358,7 @@ namespace TELLEDOR
                 {
                     DebugOutput("Debug-Tool: Parameter \"P002 / Std 10 / Min 1 / Max 20\" lesen (Strg+Umsch+N)");
                     // This targets the parameter set of the current PARAM_ID.
-                    byte[] buffer = new byte[5] { 0x05, 1, 0x20, (byte)PARAM_ID, 0x28 };
+                    byte[] buffer = new byte[5] { 0x05, VirtualCOM.PARAMETER_LESEN, 0x20, (byte)PARAM_ID, 0x28 };
                     virtualCOM.Send(buffer);
                 }
 
@@ -366,7 +366,7 @@ namespace TELLEDOR
                 if ((Keyboard.Modifiers & (ModifierKeys.Shift | ModifierKeys.Control)) == (ModifierKeys.Shift | ModifierKeys.Control) && Keyboard.IsKeyDown(Key.M))
                 {
                     DebugOutput("Debug-Tool: Parameter \"P002\" mit Wert = 11 schreiben (Strg+Umsch+M)");
-                    byte[] buffer = new byte[6] { 0x06, 2, 0x20, (byte)PARAM_ID, 11, 0x35 };
+                    byte[] buffer = new byte[6] { 0x06, VirtualCOM.PARAMETER_SCHREIBEN, 0x20, (byte)PARAM_ID, 11, 0x35 };
                     virtualCOM.Send(buffer);
                 }
             }

@@ -693,7 +693,7 @@ namespace TELLEDOR
 		/// </summary>
 		private void ServicePin_Clear(object sender, RoutedEventArgs e)
 		{
-			VirtualCOM.Instance().MIVIREN_Entsperren("4354");
+			VirtualCOM.Instance().MIVIREN_Entsperren(ServiceLogin.SERVICE_CODE);
 			DebugOutput("PIN-Löschung veranlassen");
 		}
 	}
